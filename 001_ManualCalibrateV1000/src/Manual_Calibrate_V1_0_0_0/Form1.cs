@@ -229,7 +229,7 @@ namespace Manual_Calibrate
             for (i = 0; i < 4; i++)
             {
                 SendRecv_TCP(Stream_Handle, "$01RI1C" + i.ToString() + "G" + Range_cb.SelectedIndex.ToString() + "\r", ReturnResponse, 5000);
-                Show_list.Items.Add("CH : " + i + ", Gain : "+ Convert.ToInt16(System.Text.Encoding.UTF8.GetString(ReturnResponse, 1, 4),16)
+                Show_list.Items.Add("CH : " + i + ", Gain : "+ Convert.ToUInt16(System.Text.Encoding.UTF8.GetString(ReturnResponse, 1, 4),16)
                                                 + " Offset : " + Convert.ToInt16(System.Text.Encoding.UTF8.GetString(ReturnResponse, 5, 4), 16));
             }
         }
