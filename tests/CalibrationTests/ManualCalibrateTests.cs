@@ -1,6 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Manual_Calibrate;
 using ModuleStub;
@@ -59,6 +62,26 @@ public class ManualCalibrateTests : IDisposable
         Assert.Equal(new[] { "Step 2: Output a voltage to ch0~ch3 and voltage meter",
                              "Step 3: Select the gain , input the value of the voltage meter",
                              "        and click 'Point 1' button" }, form.Items("Msg_list"));
+    }
+
+    [Fact]
+    public void ConnectReportsAnErrorWhenNoModuleAnswers()
+    {
+        module.Dispose();
+        Connect();
+        Assert.Equal(new[] { "Connect server error" }, form.Items("Msg_list"));
+
+        // takes the connection but never answers; stopping it ends a read that would wait forever
+        TcpListener silent = new TcpListener(IPAddress.Loopback, 9999);
+        silent.Start();
+        Task.Delay(20000).ContinueWith(t => silent.Stop());
+        Stopwatch watch = Stopwatch.StartNew();
+        Connect();
+        Assert.InRange(watch.Elapsed.TotalSeconds, 9, 15);    // two commands, 5 s each
+        silent.Stop();
+        Assert.Equal(new[] { "Connect server error" }, form.Items("Msg_list"));
+        Assert.Equal("Connect", form.Get<Button>("Connect_btn").Text);
+        Assert.False(form.Get<GroupBox>("Calibration_gb").Enabled);
     }
 
     [Fact]

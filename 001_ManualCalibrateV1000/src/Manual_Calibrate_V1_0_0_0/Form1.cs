@@ -73,7 +73,7 @@ namespace Manual_Calibrate
 
             while (TempTick - StartTick < (timeout * 10000))
             {
-                temp = Stream_HDL.Read(recData, 0, 50);
+                temp = Stream_HDL.DataAvailable ? Stream_HDL.Read(recData, 0, 50) : 0;
                 if (temp > 0)
                 {
                     for (i = 0; i < temp; i++)
@@ -99,15 +99,23 @@ namespace Manual_Calibrate
             Msg_list.BackColor = Color.White;
             if (Connect_btn.Text == "Connect")
             {
-                TCP_Handle = new TcpClient(IP_txt.Text, 9999);
-                Stream_Handle = TCP_Handle.GetStream();
-                SendRecv_TCP(Stream_Handle, "$01F\r", ReturnResponse, 5000);
-                Firmware_txt.Text = System.Text.Encoding.UTF8.GetString(ReturnResponse, 1, 2);
-
-                for (i = 0; i < 10; i++)
+                try
                 {
-                    SendRecv_TCP(Stream_Handle, "$01RI1C0G" + i.ToString() + "\r", ReturnResponse, 5000);
-                    range_val[i] = Convert.ToInt16(System.Text.Encoding.UTF8.GetString(ReturnResponse, 9, 4), 16);
+                    TCP_Handle = new TcpClient(IP_txt.Text, 9999);
+                    Stream_Handle = TCP_Handle.GetStream();
+                    SendRecv_TCP(Stream_Handle, "$01F\r", ReturnResponse, 5000);
+                    Firmware_txt.Text = System.Text.Encoding.UTF8.GetString(ReturnResponse, 1, 2);
+
+                    for (i = 0; i < 10; i++)
+                    {
+                        SendRecv_TCP(Stream_Handle, "$01RI1C0G" + i.ToString() + "\r", ReturnResponse, 5000);
+                        range_val[i] = Convert.ToInt16(System.Text.Encoding.UTF8.GetString(ReturnResponse, 9, 4), 16);
+                    }
+                }
+                catch
+                {
+                    Msg_list.Items.Add("Connect server error");
+                    return;
                 }
 
                 IP_txt.Enabled = false;
