@@ -77,7 +77,7 @@ public class ManualCalibrateTests : IDisposable
         Task.Delay(20000).ContinueWith(t => silent.Stop());
         Stopwatch watch = Stopwatch.StartNew();
         Connect();
-        Assert.InRange(watch.Elapsed.TotalSeconds, 9, 15);    // two commands, 5 s each
+        Assert.InRange(watch.Elapsed.TotalSeconds, 9, 15);   // two commands, 5 s each
         silent.Stop();
         Assert.Equal(new[] { "Connect server error" }, form.Items("Msg_list"));
         Assert.Equal("Connect", form.Get<Button>("Connect_btn").Text);

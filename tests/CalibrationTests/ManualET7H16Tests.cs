@@ -57,11 +57,17 @@ public class ManualET7H16Tests : IDisposable
     }
 
     [Fact]
-    public void ConnectToAPortWhereNothingListensReportsAnError()
+    public void ConnectToAWrongAddressOrPortReportsAnErrorAndDisConnectResets()
     {
-        form.Get<TextBox>("txtPort").Text = "9998";
-        Connect();
-        Assert.Equal("Connect server error", form.Items("listBoxmassage").Last());
+        foreach (var (ip, port) in new[] { ("127.0.0.1x", "9999"), ("127.0.0.1", "99x"), ("127.0.0.1", "9998") })
+        {
+            form.Get<TextBox>("txtIP").Text = ip;
+            form.Get<TextBox>("txtPort").Text = port;
+            form.Press("button1");
+            Assert.Equal("Connect server error", form.Items("listBoxmassage").Last());
+            form.Press("button2");
+            Assert.True(form.Get<Button>("button1").Enabled);
+        }
     }
 
     [Fact]
@@ -118,6 +124,35 @@ public class ManualET7H16Tests : IDisposable
         Assert.Equal(328, module.Offset[0, 0, 0]);
         Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), module.Date);
         Assert.Contains("Calibration Finished !!!!!!", form.Items("listBoxmassage"));
+    }
+
+    [Fact]
+    public void Point2WritesNothingWhenAReadingFailsOrBothPointsAreEqual()
+    {
+        Connect();
+        Point(1, 1, 5, "5.05");
+        Point(2, 1, -5, "-4.95V");
+        Point(2, 1, 5, "5.05");
+        for (int c = 0; c < 8; c++)
+        {
+            Assert.Equal(0x7FFF, module.Gain[0, c, 1]);
+            Assert.Equal(0, module.Offset[0, c, 1]);
+        }
+        Assert.Equal(2, form.Items("listBoxmassage").Count(line => line == "no data received!!"));
+        Assert.DoesNotContain("+/-10VWrite Gain Offset Finished!!", form.Items("listBoxmassage"));
+
+        Point(1, 0, 2.5, "2.5");
+        Point(2, 0, -2.5, "-2.4");
+        Assert.Equal("", module.Date);
+        Assert.DoesNotContain("Calibration Finished !!!!!!", form.Items("listBoxmassage"));
+    }
+
+    [Fact]
+    public void ShowGainOffsetWhileNotConnectedReportsNoData()
+    {
+        form.Press("butshow");
+        Assert.Contains("no data received!!", form.Items("listBoxmassage"));
+        Assert.DoesNotContain(form.Items("listshow"), line => line.Contains("Gain"));
     }
 
     [Fact]

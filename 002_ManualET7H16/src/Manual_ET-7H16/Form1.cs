@@ -55,11 +55,10 @@ namespace Manual_ET_7H16
             int bytes = 0;
             char[] charData;
 
-            IP = IPAddress.Parse(txtIP.Text);
-            int port = int.Parse(txtPort.Text);
-
             try
             {
+                IP = IPAddress.Parse(txtIP.Text);
+                int port = int.Parse(txtPort.Text);
                 serverFullAddr = new IPEndPoint(IP, int.Parse(txtPort.Text));
                 sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 sock.Connect(serverFullAddr);
@@ -149,15 +148,6 @@ namespace Manual_ET_7H16
             int cha;
             int gain = comboBox1.SelectedIndex;
 
-            if (gain == 0)
-            {
-                fiveflag = 1;
-            }
-            else
-            {
-                tenflag = 1;
-            }
-
             for (cha = 0; cha < 8; cha++)
             {
                 req = String.Format("$01HC{0}G{1}\n", cha, gain);
@@ -177,15 +167,25 @@ namespace Manual_ET_7H16
                     y2[cha, gain] = Convert.ToInt16((a / ((gain + 1) * 5)) * 32767);
                     listBoxpoint2.Items.Add(("ch " + cha + " ") + gainstr[gain] + " Raw Data " + Convert.ToInt16(x2[cha, gain]).ToString("X"));
                     Application.DoEvents();
+
+                    gainbox[cha, gain] = (Double)((y1[cha, gain] - y2[cha, gain]) / (x1[cha, gain] - x2[cha, gain]));
+                    offsetbox[cha, gain] = Convert.ToInt16(y1[cha, gain] - ((gainbox[cha, gain]) * (x1[cha, gain])) + 0.5);
+                    gainbox[cha, gain] = Convert.ToInt32(gainbox[cha, gain] * 32767);
                 }
                 catch
                 {
                     listBoxmassage.Items.Add("no data received!!");
+                    return;
                 }
+            }
 
-                gainbox[cha, gain] = (Double)((y1[cha, gain] - y2[cha, gain]) / (x1[cha, gain] - x2[cha, gain]));
-                offsetbox[cha, gain] = (Double)(y1[cha, gain] - ((gainbox[cha, gain]) * (x1[cha, gain])) + 0.5);
-                gainbox[cha, gain] = gainbox[cha, gain] * 32767;
+            if (gain == 0)
+            {
+                fiveflag = 1;
+            }
+            else
+            {
+                tenflag = 1;
             }
 
             WriteGainOffset();
@@ -318,28 +318,28 @@ namespace Manual_ET_7H16
                             {
                                 listBoxmassage.Items.Add("Wrong Receive" + String.Format("{0}", message[0]));
                             }
+
+                            allcharData = System.Text.Encoding.Default.GetChars(message, 0, bytes);
+                            xgain = String.Format("{0}{1}{2}{3}",
+                                allcharData[1], allcharData[2], allcharData[3], allcharData[4]);
+                            xoffset = String.Format("{0}{1}{2}{3}",
+                                allcharData[5], allcharData[6], allcharData[7], allcharData[8]);
+                            testgain = ushort.Parse(xgain, System.Globalization.NumberStyles.HexNumber);
+                            testoffset = short.Parse(xoffset, System.Globalization.NumberStyles.HexNumber);
+
+                            if (setting == 0)
+                            {
+                                listshow.Items.Add("  User     Gain  " + Convert.ToString(testgain) + " Offset  " + Convert.ToString(testoffset));
+                            }
+                            else if (setting == 1)
+                            {
+                                listshow.Items.Add("  Default Gain  " + Convert.ToString(testgain) + " Offset  " + Convert.ToString(testoffset));
+
+                            }
                         }
                         catch
                         {
                             listBoxmassage.Items.Add("no data received!!");
-                        }
-
-                        allcharData = System.Text.Encoding.Default.GetChars(message, 0, bytes);
-                        xgain = String.Format("{0}{1}{2}{3}",
-                            allcharData[1], allcharData[2], allcharData[3], allcharData[4]);
-                        xoffset = String.Format("{0}{1}{2}{3}",
-                            allcharData[5], allcharData[6], allcharData[7], allcharData[8]);
-                        testgain = ushort.Parse(xgain, System.Globalization.NumberStyles.HexNumber);
-                        testoffset = short.Parse(xoffset, System.Globalization.NumberStyles.HexNumber);
-
-                        if (setting == 0)
-                        {
-                            listshow.Items.Add("  User     Gain  " + Convert.ToString(testgain) + " Offset  " + Convert.ToString(testoffset));
-                        }
-                        else if (setting == 1)
-                        {
-                            listshow.Items.Add("  Default Gain  " + Convert.ToString(testgain) + " Offset  " + Convert.ToString(testoffset));
-
                         }
 
                         Application.DoEvents();
@@ -374,7 +374,10 @@ namespace Manual_ET_7H16
         {
             button1.Enabled = true;
             button2.Enabled = false;
-            sock.Close();
+            if (sock != null)
+            {
+                sock.Close();
+            }
         }
 
         private void butclear_Click(object sender, EventArgs e)
