@@ -59,7 +59,7 @@ namespace Manual_ET_7H16
             {
                 IP = IPAddress.Parse(txtIP.Text);
                 int port = int.Parse(txtPort.Text);
-                serverFullAddr = new IPEndPoint(IP, int.Parse(txtPort.Text));
+                serverFullAddr = new IPEndPoint(IP, port);
                 sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 sock.Connect(serverFullAddr);
                 listBoxmassage.Items.Add("*Connect server successful");
@@ -168,7 +168,7 @@ namespace Manual_ET_7H16
                     listBoxpoint2.Items.Add(("ch " + cha + " ") + gainstr[gain] + " Raw Data " + Convert.ToInt16(x2[cha, gain]).ToString("X"));
                     Application.DoEvents();
 
-                    gainbox[cha, gain] = (Double)((y1[cha, gain] - y2[cha, gain]) / (x1[cha, gain] - x2[cha, gain]));
+                    gainbox[cha, gain] = (y1[cha, gain] - y2[cha, gain]) / (x1[cha, gain] - x2[cha, gain]);
                     offsetbox[cha, gain] = Convert.ToInt16(y1[cha, gain] - ((gainbox[cha, gain]) * (x1[cha, gain])) + 0.5);
                     gainbox[cha, gain] = Convert.ToInt32(gainbox[cha, gain] * 32767);
                 }
@@ -256,7 +256,6 @@ namespace Manual_ET_7H16
         {
             string req = " ";
             byte[] message = new byte[1024];
-            int gain = comboBox1.SelectedIndex;
 
             req = String.Format("$01Z{0}{1}{2:D2}{3:D2}\n", 0, year, month, day);
 
